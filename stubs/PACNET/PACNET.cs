@@ -11,7 +11,6 @@ namespace PACNET
 {
 	public enum ErrCode : uint
 	{
-		NoError = 0,
 		InvalidPortString = 0x10001,
 		PortNotOpen = 0x10002,
 		InvalidSlot = 0x10003,
