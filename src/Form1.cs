@@ -22,6 +22,10 @@ namespace I7k_di_cnt
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}
+			if (hPort != IntPtr.Zero) {
+				PACNET.UART.Close(hPort);
+				hPort = IntPtr.Zero;
+			}
 			base.Dispose(disposing);
 		}
 
@@ -609,6 +613,12 @@ namespace I7k_di_cnt
 		private void btnOpen_Click(object sender, System.EventArgs e)
 		{
 			hPort = PACNET.UART.Open("COM" + cmbPort.Text + "," + txtBuadRate.Text);
+			if (hPort == IntPtr.Zero)
+			{
+				uint lastError = PACNET.ErrHandling.GetLastError();
+				MessageBox.Show(((PACNET.ErrCode)lastError).ToString() + "\nError Code: 0x" + lastError.ToString("X"));
+				return;
+			}
 			btnOpen.Enabled = false;
 			btnClose.Enabled = true;
 		}
@@ -616,6 +626,7 @@ namespace I7k_di_cnt
 		private void btnClose_Click(object sender, System.EventArgs e)
 		{
 			PACNET.UART.Close(hPort);
+			hPort = IntPtr.Zero;
 			btnOpen.Enabled = true;
 			btnClose.Enabled = false;
 		}
