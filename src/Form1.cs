@@ -663,7 +663,6 @@ namespace I7k_di_cnt
 			int ch;
 
 			int DICNTch;
-			uint value = 0;
 
 			address = Conversions.ToInteger(txtAddress.Text);
 			ch = Conversions.ToInteger(txtChannel.Text);
@@ -715,7 +714,6 @@ namespace I7k_di_cnt
 			int ch;
 
 			int DICNTch;
-			uint value = 0;
 
 			address = Conversions.ToInteger(txtAddress.Text);
 			ch = Conversions.ToInteger(txtChannel.Text);
