@@ -29,7 +29,7 @@ namespace I7k_di_cnt
 			base.Dispose(disposing);
 		}
 
-		//    ' 組件設計工具所需的
+		//組件設計工具所需的
 		private IContainer components;
 
 		private System.Windows.Forms.Panel _Panel2;
